@@ -1,0 +1,28 @@
+using UnityEngine;
+
+namespace PrineRen
+{
+    public partial class controll_component : MonoBehaviour
+    {
+        // Start is called before the first frame update
+        void Start()
+        {
+
+        }
+
+        // Update is called once per frame
+        void Update()
+        {
+            bool greater10 = Rot.transform.localEulerAngles.y > 10;
+            bool lessMinus10 = Rot.transform.localEulerAngles.y < -10;
+            if (greater10 && lessMinus10)
+            {
+                Comp.SetActive(false);
+            }
+            else
+            {
+                Comp.SetActive(true);
+            }
+        }
+    }
+}
