@@ -3,6 +3,9 @@ using UnityEngine.AI;
 
 public partial class RandomMovement : MonoBehaviour
 {
+    public NavMeshAgent agent;
+    public float range; //radius of the area
+    public Transform centrePoint; //centre of the area
     // Start is called before the first frame update
     void Start()
     {

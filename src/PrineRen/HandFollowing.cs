@@ -6,6 +6,10 @@ namespace PrineRen
 {
     partial class HandFollowing : MonoBehaviour
     {
+        public Transform _ZuoShouWeiZhi, _YouShouWeiZhi;
+        public string handAnimaControName_Mag, handAnimaControName_Gun;
+        private GameObject _player;
+        private FVRViveHand leftHand, rightHand;
         // Start is called before the first frame update
         void Start()
         {

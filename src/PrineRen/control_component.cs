@@ -4,6 +4,7 @@ namespace PrineRen
 {
     public partial class control_component : MonoBehaviour
     {
+        public GameObject Rot, Comp, Comp2;
         // Start is called before the first frame update
         void Start()
         {

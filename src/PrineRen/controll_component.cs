@@ -4,6 +4,7 @@ namespace PrineRen
 {
     public partial class controll_component : MonoBehaviour
     {
+        public GameObject Rot, Comp;
         // Start is called before the first frame update
         void Start()
         {
@@ -15,7 +16,7 @@ namespace PrineRen
         {
             bool greater10 = Rot.transform.localEulerAngles.y > 10;
             bool lessMinus10 = Rot.transform.localEulerAngles.y < -10;
-            if (greater10 && lessMinus10)
+            if (greater10 || lessMinus10)
             {
                 Comp.SetActive(false);
             }

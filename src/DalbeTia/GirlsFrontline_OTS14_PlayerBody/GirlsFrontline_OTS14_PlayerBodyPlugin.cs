@@ -1,4 +1,5 @@
 using BepInEx;
+using BepInEx.Logging;
 using HarmonyLib;
 using UnityEngine;
 using System.Reflection;
@@ -10,6 +11,7 @@ namespace DalbeTia.GirlsFrontline_OTS14_PlayerBody
     [BepInDependency("DalbeTia.OtherLoader")]
     public partial class GirlsFrontline_OTS14_PlayerBodyPlugin : BaseUnityPlugin
     {
+        internal new static ManualLogSource Logger { get; private set; }
         public static string BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         private void Awake()
         {
