@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the mod calls. MonoBehaviour.Frame() is the engine's frame.
+// Stand-in for the Unity engine: only what the mod calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +48,8 @@ namespace UnityEngine
     public class Transform : Component
     {
         internal List<Transform> children = new();
-        public Vector3 position, localEulerAngles;
+        public Vector3 position;
+        public Vector3 localEulerAngles { get; set => field = new((value.x + 360) % 360, (value.y + 360) % 360, (value.z + 360) % 360); }
         public Quaternion rotation;
         public void SetParent(Transform parent) => parent.children.Add(this);
         public Transform Find(string name) => children.FirstOrDefault(child => child.gameObject.name == name);
@@ -84,7 +85,7 @@ namespace UnityEngine.AI
             return Math.Abs(sourcePosition.y) <= maxDistance;
         }
     }
-    // It does not walk: the example moves it.
+    // The example walks it.
     public class NavMeshAgent : Component
     {
         public float stoppingDistance;

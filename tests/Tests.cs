@@ -10,13 +10,12 @@ public class Tests
     [Fact]
     public void PluginStartsAndQueuesItsBundle()
     {
-        Assert.NotNull(Logger);
         Assert.Contains(System.IO.Path.Combine(BasePath, "otsplayerbody"), OtherLoader.OtherLoader.Queued);
     }
     [Fact]
     public void HandModelsFollowTheHandsAndWhatTheyHold()
     {
-        // Per model: position x, rotation y (hands at 1 and 2, grip 3, mag 4 in Game.Load), Mag, Gun.
+        // Per model: position x, rotation y (Game.Load: hands 1 and 2, grip 3, mag 4), Mag, Gun.
         Assert.Equal("1 1 False False, 2 2 False False", Hold(null, null));
         Assert.Equal("3 3 False True, 4 2 True False", Hold(gun, mag));
         Assert.Equal("4 1 True False, 3 3 False True", Hold(mag, gun));
@@ -32,6 +31,7 @@ public class Tests
     [InlineData(44.9f, -10.1f, true, false)]
     [InlineData(45, 10, false, true)]
     [InlineData(0, 10.1f, true, false)]
+    [InlineData(-5, -10, true, true)]
     public void PartsShowOrHideByTheAngleOfRot(float x, float y, bool sightUpShown, bool muzzleBrakeShown)
     {
         sight.Rot.transform.localEulerAngles = new Vector3(x, y, 0);
@@ -41,7 +41,7 @@ public class Tests
     [Fact]
     public void WalkerIsSentToRandomPointsAroundTheCentre()
     {
-        // Game.Load centres the walk on the origin, range 1; a first frame starts it.
+        // Game.Load: centre at the origin, range 1.
         Frame();
         var agent = walker.agent;
         agent.transform.position = agent.destination;

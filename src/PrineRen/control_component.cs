@@ -14,7 +14,7 @@ namespace PrineRen
         // Update is called once per frame
         void Update()
         {
-            if (Rot.transform.localEulerAngles.x >= 45)
+            if ((Rot.transform.localEulerAngles.x + 180) % 360 - 180 >= 45)
             {
                 Comp.SetActive(false);
                 Comp2.SetActive(true);

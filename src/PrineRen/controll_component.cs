@@ -14,8 +14,8 @@ namespace PrineRen
         // Update is called once per frame
         void Update()
         {
-            bool greater10 = Rot.transform.localEulerAngles.y > 10;
-            bool lessMinus10 = Rot.transform.localEulerAngles.y < -10;
+            bool greater10 = (Rot.transform.localEulerAngles.y + 180) % 360 - 180 > 10;
+            bool lessMinus10 = (Rot.transform.localEulerAngles.y + 180) % 360 - 180 < -10;
             if (greater10 || lessMinus10)
             {
                 Comp.SetActive(false);
