@@ -14,8 +14,9 @@ namespace PrineRen
         // Update is called once per frame
         void Update()
         {
-            bool greater10 = (Rot.transform.localEulerAngles.y + 180) % 360 - 180 > 10;
-            bool lessMinus10 = (Rot.transform.localEulerAngles.y + 180) % 360 - 180 < -10;
+            float angle = (Rot.transform.localEulerAngles.y + 180) % 360 - 180;
+            bool greater10 = angle > 10;
+            bool lessMinus10 = angle < -10;
             if (greater10 || lessMinus10)
             {
                 Comp.SetActive(false);
